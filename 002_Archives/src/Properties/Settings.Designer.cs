@@ -1,0 +1,18 @@
+using System.CodeDom.Compiler;
+using System.Configuration;
+using System.Runtime.CompilerServices;
+using Archives.Properties;
+
+namespace Archives.Properties {
+    [CompilerGenerated]
+    [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "11.0.0.0")]
+    internal sealed class Settings : ApplicationSettingsBase {
+        private static Settings defaultInstance = (Settings)SettingsBase.Synchronized((SettingsBase)new Settings());
+
+        public static Settings Default {
+            get {
+                return Settings.defaultInstance;
+            }
+        }
+    }
+}
