@@ -47,14 +47,14 @@ namespace Archives {
         private void btnCancel_Click(object sender, EventArgs e) {
             this.txtID.Text = "";
             this.txtName.Text = "";
-            this.cboSex.SelectedItem = (object)"男";
+            this.cboSex.SelectedItem = "男";
             this.txtAge.Text = "";
             this.txtNation.Text = "";
             this.txtBirthplace.Text = "";
-            this.cboDepartment.SelectedItem = (object)"工学院";
+            this.cboDepartment.SelectedItem = "工学院";
             this.txtMajor.Text = "";
             this.txtClass.Text = "";
-            this.cboGrade.SelectedItem = (object)"1";
+            this.cboGrade.SelectedItem = "1";
             this.txtRewards.Text = "";
             this.txtPunishment.Text = "";
         }

@@ -8,7 +8,7 @@ namespace Archives {
             Application.EnableVisualStyles();
             // Must run before any window is created, so it stays ahead of Application.Run.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run((Form)new Form1());
+            Application.Run(new Form1());
         }
     }
 }
