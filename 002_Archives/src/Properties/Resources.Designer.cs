@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Resources;
 using System.Runtime.CompilerServices;
-using Archives.Properties;
 
 namespace Archives.Properties {
     [CompilerGenerated]

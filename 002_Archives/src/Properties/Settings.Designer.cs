@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Configuration;
 using System.Runtime.CompilerServices;
-using Archives.Properties;
 
 namespace Archives.Properties {
     [CompilerGenerated]
